@@ -10,7 +10,7 @@ namespace WindowsApplication3
     public partial class Form1 : Form
     {
         
-        private string connect = "Data Source=db.example;User ID=app_user;password=PLACEHOLDER_PASSWORD;Initial Catalog=salesdb";
+        private string connect = System.Configuration.ConfigurationManager.ConnectionStrings["salesdb"].ConnectionString;
         private SqlConnection con;
         private SqlDataReader reader;
         private string idv;
@@ -400,20 +400,20 @@ namespace WindowsApplication3
                 {
                     string[] y = { Convert.ToString((range.Cells[rw,1] as Excel.Range).Value2), 						
 						Convert.ToString((range.Cells[rw,2] as Excel.Range).Value2),  
-						xlApp.WorksheetFunction.Text((range.Cells[rw,3] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,4] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,5] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,6] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,7] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,8] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,9] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,10] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,11] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,12] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,13] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,14] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,15] as Excel.Range).Value2,"HH:DD AM/PM"),
-                        xlApp.WorksheetFunction.Text((range.Cells[rw,16] as Excel.Range).Value2,"HH:DD AM/PM")
+						xlApp.WorksheetFunction.Text((range.Cells[rw,3] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,4] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,5] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,6] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,7] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,8] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,9] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,10] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,11] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,12] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,13] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,14] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,15] as Excel.Range).Value2,"HH:MM AM/PM"),
+                        xlApp.WorksheetFunction.Text((range.Cells[rw,16] as Excel.Range).Value2,"HH:MM AM/PM")
 		            };
                     string[][] mn = new string[][] { y };
                     foreach (string[] values in mn)

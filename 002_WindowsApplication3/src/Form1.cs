@@ -14,7 +14,7 @@ namespace WindowsApplication3
 
         string idv;
 
-        string connect="Data Source=db.example;User ID=<db-user>;password=<db-password>;Initial Catalog=<database>";
+        string connect = System.Configuration.ConfigurationManager.ConnectionStrings["salesdb"].ConnectionString;
         public Form1()
         {
             InitializeComponent();
