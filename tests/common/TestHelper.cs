@@ -36,13 +36,15 @@ namespace WindowsApplication3
         private readonly List<string> boxes = new List<string>();
         private FileDialog dialog;
         private string fileToChoose;
+        private string folder;
         private Timer timer;
 
         [SetUp]
         public void Reset()
         {
             boxes.Clear();
-            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Environment.CurrentDirectory = folder;
             Sql("delete from dealer; delete from security; delete from traffic_showrooms; delete from scheduler;" +
                 "insert into dealer values ('100', 'Sample Motors', null), ('101', 'Sample Motors North', '100'), ('200', 'Other Cars', null);" +
                 "insert into security values ('100', 'admin', 'secret'), ('100', 'clerk', 'other');" +
@@ -59,6 +61,8 @@ namespace WindowsApplication3
             timer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
+            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
+            Directory.Delete(folder, true);
         }
 
         private void Answer(object sender, EventArgs e)
