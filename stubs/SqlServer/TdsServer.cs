@@ -220,10 +220,13 @@ namespace SqlServerStandIn
             int nameLength = BitConverter.ToUInt16(message, pos);
             string name = null;
             if (nameLength == 0xFFFF)
-                pos += 4;
+                pos += 2 + 2; // the proc id
             else
+            {
                 name = Encoding.Unicode.GetString(message, pos + 2, nameLength * 2);
-            pos += (nameLength == 0xFFFF ? 0 : 2 + nameLength * 2) + 2;
+                pos += 2 + nameLength * 2;
+            }
+            pos += 2; // option flags
             List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
             while (pos < message.Length)
             {

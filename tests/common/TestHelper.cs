@@ -57,7 +57,7 @@ namespace WindowsApplication3
         [TearDown]
         public void Close()
         {
-            Application.DoEvents();
+            Application.DoEvents(); // takes in the quit message that Application.Exit leaves under Mono
             timer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
