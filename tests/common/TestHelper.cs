@@ -89,10 +89,12 @@ namespace WindowsApplication3
             return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        // The next file dialog of the form chooses this file.
+        // The next file dialog of the form chooses this file. It starts in the file's folder: Mono's starts in the
+        // home's Desktop folder, and while that folder is missing it opens nothing and would keep the test waiting.
         private void Choose(Form1 form, string file)
         {
             dialog = Field<FileDialog>(form, typeof(Form1), "openFileDialog1");
+            dialog.InitialDirectory = Path.GetDirectoryName(file);
             fileToChoose = file;
         }
 
