@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace WindowsApplication3
 {
@@ -41,6 +43,30 @@ namespace WindowsApplication3
             int end;
             int i = Find(lines, Section, Key, out end);
             return i < 0 ? "" : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
+        }
+
+        /// <summary>Writes Value protected for the current user (DPAPI), so that the file holds no plain text of it.</summary>
+        public void IniWriteProtectedValue(string Section, string Key, string Value)
+        {
+            IniWriteValue(Section, Key, Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Value), null, DataProtectionScope.CurrentUser)));
+        }
+
+        /// <summary>The value that IniWriteProtectedValue wrote; one that is not protected (as earlier files hold it) as it stands.</summary>
+        public string IniReadProtectedValue(string Section, string Key)
+        {
+            string value = IniReadValue(Section, Key);
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+            }
+            catch (FormatException)
+            {
+                return value;
+            }
+            catch (CryptographicException)
+            {
+                return value;
+            }
         }
 
         private List<string> ReadLines()

@@ -39,6 +39,7 @@ namespace WindowsApplication3
                     con.Open();
                     reader = mhasvalcommand.ExecuteReader();
 
+                    id1.Text = "";
                     while (reader.Read())
                     {
                         id1.Text = reader["Name"].ToString();
@@ -47,12 +48,20 @@ namespace WindowsApplication3
                     {
                         textBox2.Enabled = true;
                     }
+                    else
+                    {
+                        textBox2.Enabled = false;
+                    }
                     
                     
                 }
                 catch (Exception)
                 {
                     MessageBox.Show("contact TRAXsales SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                finally
+                {
+                    con.Close();
                 }
             }
         }
@@ -93,6 +102,10 @@ namespace WindowsApplication3
                 {
                     MessageBox.Show("SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
+                finally
+                {
+                    con.Close();
+                }
             }
         }
 
@@ -102,11 +115,12 @@ namespace WindowsApplication3
             {
                 string selectMhasval;
 
-                selectMhasval = "select count(*) as name from security  where dealer_id = @dealer_id and password = @password";
+                selectMhasval = "select count(*) as name from security  where dealer_id = @dealer_id and user_id = @user_id and password = @password";
                 con = new SqlConnection(connect);
 
                 SqlCommand mhasvalcommand = new SqlCommand(selectMhasval, con);
                 mhasvalcommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
+                mhasvalcommand.Parameters.AddWithValue("@user_id", textBox2.Text);
                 mhasvalcommand.Parameters.AddWithValue("@password", textBox3.Text);
 
 
@@ -119,6 +133,7 @@ namespace WindowsApplication3
 
 
                 }
+                con.Close(); // before get_sh, which opens con anew
                 if (idv != "0")
                 {
                     if (id2.Text == " ")
@@ -139,6 +154,10 @@ namespace WindowsApplication3
             {
                 MessageBox.Show("SQL Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+            finally
+            {
+                con.Close();
+            }
 
         }
         private void get_sh()
@@ -146,7 +165,10 @@ namespace WindowsApplication3
             DataSet ds = new DataSet();
             DataTable table = new DataTable();
             if (comboBox1.Items.Count > 1)
+            {
+                comboBox1.DataSource = null; // a bound list's items can't be cleared
                 comboBox1.Items.Clear();
+            }
          
                 string selectMhasval;
                 selectMhasval = "select showroom_name as name,showroom_id as showroom_id from traffic_showrooms Where (dealer_id in (select dealer_id from dealer where dealer_ID=@dealer_id  or Parent_id=@dealer_id))";
@@ -167,6 +189,7 @@ namespace WindowsApplication3
                     }
                     finally
                     {
+                        con.Close();
                         comboBox1.DataSource = ds.Tables["Customers"];
                         comboBox1.DisplayMember = "name";
                         comboBox1.ValueMember = "showroom_id";
@@ -183,7 +206,7 @@ namespace WindowsApplication3
             IniFile inifile = new IniFile(@"C:\Program Files\importRallato\config.ini");
             textBox1.Text = inifile.IniReadValue("Info", "Name");
             textBox2.Text = inifile.IniReadValue("Info", "UserName");
-            textBox3.Text = inifile.IniReadValue("Info", "Password");
+            textBox3.Text = inifile.IniReadProtectedValue("Info", "Password");
             get_sh();
             sr = inifile.IniReadValue("Info", "Showroom");
             if (sr != "")comboBox1.SelectedValue = sr;
@@ -273,9 +296,9 @@ namespace WindowsApplication3
                         ((IDisposable)sr).Dispose();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             Application.Exit();
         }
@@ -295,8 +318,14 @@ namespace WindowsApplication3
             cmd.Parameters.Add("@timeend", SqlDbType.VarChar).Value = timeend;
             
             cnn.Open();
-            int rowAffected = cmd.ExecuteNonQuery();
-            cnn.Close();
+            try
+            {
+                int rowAffected = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cnn.Close();
+            }
 
         }
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
@@ -307,10 +336,10 @@ namespace WindowsApplication3
             {
                 
                 IniFile inifile = new IniFile(@"C:\Program Files\importRallato\config.ini");
-                string uy = "";
+                string uy = Convert.ToString(comboBox1.SelectedValue);
                 inifile.IniWriteValue("Info", "Name", textBox1.Text);
                 inifile.IniWriteValue("Info", "UserName", textBox2.Text);
-                inifile.IniWriteValue("Info", "Password", textBox3.Text);
+                inifile.IniWriteProtectedValue("Info", "Password", textBox3.Text);
                 inifile.IniWriteValue("Info", "Showroom", uy);
                 inifile.IniWriteValue("Info", "LOC1", label2.Text);
             }

@@ -31,6 +31,7 @@ namespace WindowsApplication3
                 {
                     con.Open();
                     reader = cmd.ExecuteReader();
+                    id1.Text = "";
                     while (reader.Read())
                     {
                         id1.Text = reader["Name"].ToString();
@@ -39,8 +40,10 @@ namespace WindowsApplication3
                     {
                         textBox2.Enabled = true;
                     }
+                    else { textBox2.Enabled = false; }
                 }
                 catch (Exception ex) { MessageBox.Show("contact TRAXsales SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                finally { con.Close(); }
             }
         }
 
@@ -69,6 +72,7 @@ namespace WindowsApplication3
 
                 }
                 catch (Exception ex) { MessageBox.Show("SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                finally { con.Close(); }
             }
         }
 
@@ -87,6 +91,7 @@ namespace WindowsApplication3
                 {
                     idv = reader["Name"].ToString();
                 }
+                con.Close(); // before get_sh, which opens con anew
                 if (idv != "0")
                 {
                     if (id2.Text == " ")
@@ -101,6 +106,7 @@ namespace WindowsApplication3
 
             }
             catch (Exception ex) { MessageBox.Show("SQL Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+            finally { con.Close(); }
         }
 
         void get_sh()
@@ -109,7 +115,10 @@ namespace WindowsApplication3
             
             DataTable dt = new DataTable();
             if (comboBox1.Items.Count > 1)
+            {
+                comboBox1.DataSource = null; // a bound list's items can't be cleared
                 comboBox1.Items.Clear();
+            }
 
             string sql2 = "select showroom_name as name,showroom_id as showroom_id from traffic_showrooms Where (dealer_id in (select dealer_id from dealer where dealer_ID=@dealer_id  or Parent_id=@dealer_id))";
             con = new SqlConnection(connect);
@@ -123,6 +132,7 @@ namespace WindowsApplication3
             catch (Exception ex) { MessageBox.Show("Please Fill The Boxes.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
             finally
             {
+                con.Close();
                 comboBox1.DataSource = DS.Tables["Customers"];
                 comboBox1.DisplayMember = "name";
                 comboBox1.ValueMember = "showroom_id";
@@ -135,7 +145,7 @@ namespace WindowsApplication3
             IniFile MyIni = new IniFile(@"C:\Program Files\importRallato\config.ini");
             textBox1.Text = MyIni.IniReadValue("Info", "Name");
             textBox2.Text = MyIni.IniReadValue("Info", "UserName");
-            textBox3.Text = MyIni.IniReadValue("Info", "Password");
+            textBox3.Text = MyIni.IniReadProtectedValue("Info", "Password");
             get_sh();
             sh = MyIni.IniReadValue("Info", "Showroom");
             if (sh != "")
@@ -216,7 +226,7 @@ namespace WindowsApplication3
                     import.Visible = true;
                 }
             }
-            catch (Exception ex){}
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             Application.Exit();
         }
 
@@ -232,8 +242,14 @@ namespace WindowsApplication3
             cmd.Parameters.Add("@timestart", SqlDbType.VarChar).Value = timestart;
             cmd.Parameters.Add("@timeend", SqlDbType.VarChar).Value = timeend;
             conn.Open();
-            int cnt = cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                int cnt = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
         }
 
@@ -243,10 +259,10 @@ namespace WindowsApplication3
             else
             {
                 IniFile MyIni = new IniFile(@"C:\Program Files\importRallato\config.ini");
-                string sh = "";
+                string sh = Convert.ToString(comboBox1.SelectedValue);
                 MyIni.IniWriteValue("Info", "Name", textBox1.Text);
                 MyIni.IniWriteValue("Info", "UserName", textBox2.Text);
-                MyIni.IniWriteValue("Info", "Password", textBox3.Text);
+                MyIni.IniWriteProtectedValue("Info", "Password", textBox3.Text);
                 MyIni.IniWriteValue("Info", "Showroom", sh);
                 MyIni.IniWriteValue("Info", "LOC1", label2.Text);
             }

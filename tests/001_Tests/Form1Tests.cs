@@ -11,12 +11,6 @@ namespace WindowsApplication3
         private static readonly DateTime Monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 
         [Test]
-        public void SignInTakesThePasswordOfAnyUserOfTheDealer()
-        {
-            Assert.AreEqual("OK", SignInWith("other"));
-        }
-
-        [Test]
         public void ImportFillsTheGridWithThisWeekAndTheTimes()
         {
             Form1 form = Shown(null);

@@ -10,12 +10,6 @@ namespace WindowsApplication3
         private static readonly string[] Dates = { "12/07/2026", "12/08/2026", "12/09/2026", "12/10/2026", "12/11/2026", "12/12/2026", "12/13/2026" };
 
         [Test]
-        public void SignInTakesOnlyThePasswordOfTheUser()
-        {
-            Assert.AreEqual("Password do not exist ", SignInWith("other"));
-        }
-
-        [Test]
         public void SaveConfigurationReadsTheWorkbookIntoTheGrid()
         {
             Form1 form = Shown(null);

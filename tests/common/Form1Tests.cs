@@ -44,14 +44,14 @@ namespace WindowsApplication3
             CollectionAssert.AreEqual(new[] { "Main", "North" }, showrooms.Items.Cast<object>().Select(item => showrooms.GetItemText(item)));
         }
 
-        // Signs in as admin of dealer 100 with this password; what the password label then says.
-        private static string SignInWith(string password)
+        [Test]
+        public void SignInTakesOnlyThePasswordOfTheUser()
         {
             Form1 form = Shown(null);
             Find<TextBox>(form, "textBox1").Text = "100";
             Find<TextBox>(form, "textBox2").Text = "admin";
-            Find<TextBox>(form, "textBox3").Text = password;
-            return Texts(form, "id3")[0];
+            Find<TextBox>(form, "textBox3").Text = "other"; // the password of clerk, another user of dealer 100
+            Assert.AreEqual("Password do not exist ", Texts(form, "id3")[0]);
         }
 
         [Test]
@@ -98,10 +98,16 @@ namespace WindowsApplication3
             Find<TextBox>(form, "textBox2").Text = "admin";
             Find<TextBox>(form, "textBox3").Text = "secret";
             Find<Label>(form, "label2").Text = "new.xlsx";
+            Find<ComboBox>(form, "comboBox1").SelectedValue = "2";
             form.Close();
 
-            Assert.AreEqual("[Other]\nName=kept\n[Info]\nName=100\nLOC1=new.xlsx\nUserName=admin\nPassword=secret\nShowroom=\n",
-                File.ReadAllText(Settings));
+            string saved = File.ReadAllText(Settings);
+            StringAssert.StartsWith("[Other]\nName=kept\n[Info]\nName=100\nLOC1=new.xlsx\nUserName=admin\nPassword=", saved);
+            StringAssert.EndsWith("\nShowroom=2\n", saved);
+            StringAssert.DoesNotContain("secret", saved);
+            form = Shown(null);
+            Assert.AreEqual(new[] { "secret", "OK" }, Texts(form, "textBox3", "id3"));
+            Assert.AreEqual("2", Find<ComboBox>(form, "comboBox1").SelectedValue);
         }
     }
 }
