@@ -24,20 +24,20 @@ namespace WindowsApplication3
         {
 
 
-            string selectMhasval;
+            string sql;
 
             if (textBox1.Text != "")
             {
 
-                selectMhasval = "select dealer_name as name from dealer where dealer_id = @dealer_id";
+                sql = "select dealer_name as name from dealer where dealer_id = @dealer_id";
                 con = new SqlConnection(connect);
-                SqlCommand mhasvalcommand = new SqlCommand(selectMhasval, con);
-                mhasvalcommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
+                SqlCommand cmd = new SqlCommand(sql, con);
+                cmd.Parameters.AddWithValue("@dealer_id", textBox1.Text);
                 try
                 {
 
                     con.Open();
-                    reader = mhasvalcommand.ExecuteReader();
+                    reader = cmd.ExecuteReader();
 
                     id1.Text = "";
                     while (reader.Read())
@@ -74,15 +74,15 @@ namespace WindowsApplication3
             {
                 try
                 {
-                    string selectMhasval;
-                    selectMhasval = "select count(*) as name from security  where dealer_id = @dealer_id and user_id = @user_id";
+                    string sql;
+                    sql = "select count(*) as name from security  where dealer_id = @dealer_id and user_id = @user_id";
                     con = new SqlConnection(connect);
-                    SqlCommand mhasvalcommand = new SqlCommand(selectMhasval, con);
-                    mhasvalcommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
-                    mhasvalcommand.Parameters.AddWithValue("@user_id", textBox2.Text);
+                    SqlCommand cmd = new SqlCommand(sql, con);
+                    cmd.Parameters.AddWithValue("@dealer_id", textBox1.Text);
+                    cmd.Parameters.AddWithValue("@user_id", textBox2.Text);
 
                     con.Open();
-                    reader = mhasvalcommand.ExecuteReader();
+                    reader = cmd.ExecuteReader();
 
                     while (reader.Read())
                     {
@@ -113,19 +113,19 @@ namespace WindowsApplication3
         {
             try
             {
-                string selectMhasval;
+                string sql;
 
-                selectMhasval = "select count(*) as name from security  where dealer_id = @dealer_id and user_id = @user_id and password = @password";
+                sql = "select count(*) as name from security  where dealer_id = @dealer_id and user_id = @user_id and password = @password";
                 con = new SqlConnection(connect);
 
-                SqlCommand mhasvalcommand = new SqlCommand(selectMhasval, con);
-                mhasvalcommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
-                mhasvalcommand.Parameters.AddWithValue("@user_id", textBox2.Text);
-                mhasvalcommand.Parameters.AddWithValue("@password", textBox3.Text);
+                SqlCommand cmd = new SqlCommand(sql, con);
+                cmd.Parameters.AddWithValue("@dealer_id", textBox1.Text);
+                cmd.Parameters.AddWithValue("@user_id", textBox2.Text);
+                cmd.Parameters.AddWithValue("@password", textBox3.Text);
 
 
                 con.Open();
-                reader = mhasvalcommand.ExecuteReader();
+                reader = cmd.ExecuteReader();
 
                 while (reader.Read())
                 {
@@ -170,18 +170,18 @@ namespace WindowsApplication3
                 comboBox1.Items.Clear();
             }
          
-                string selectMhasval;
-                selectMhasval = "select showroom_name as name,showroom_id as showroom_id from traffic_showrooms Where (dealer_id in (select dealer_id from dealer where dealer_ID=@dealer_id  or Parent_id=@dealer_id))";
+                string sql;
+                sql = "select showroom_name as name,showroom_id as showroom_id from traffic_showrooms Where (dealer_id in (select dealer_id from dealer where dealer_ID=@dealer_id  or Parent_id=@dealer_id))";
                 con = new SqlConnection(connect);
-                SqlDataAdapter comboboxcommand = new SqlDataAdapter(selectMhasval, con);
-                comboboxcommand.SelectCommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
+                SqlDataAdapter adapter = new SqlDataAdapter(sql, con);
+                adapter.SelectCommand.Parameters.AddWithValue("@dealer_id", textBox1.Text);
 
                 
                 {
                     try
                     {
                         con.Open();
-                        comboboxcommand.Fill(ds, "Customers");
+                        adapter.Fill(ds, "Customers");
                     }
                     catch (Exception)
                     {
