@@ -13,7 +13,7 @@ namespace WindowsApplication3
         private string connect = System.Configuration.ConfigurationManager.ConnectionStrings["salesdb"].ConnectionString;
         private SqlConnection con;
         private SqlDataReader reader;
-        private string idv;
+        private string count;
 
         public Form1()
         {
@@ -86,9 +86,9 @@ namespace WindowsApplication3
 
                     while (reader.Read())
                     {
-                        idv = reader["Name"].ToString();
+                        count = reader["Name"].ToString();
                     }
-                    if (idv != "0")
+                    if (count != "0")
                     {
                         id2.Text = " ";
                         textBox3.Enabled = true;
@@ -129,12 +129,12 @@ namespace WindowsApplication3
 
                 while (reader.Read())
                 {
-                    idv = reader["Name"].ToString();
+                    count = reader["Name"].ToString();
 
 
                 }
                 con.Close(); // before get_sh, which opens con anew
-                if (idv != "0")
+                if (count != "0")
                 {
                     if (id2.Text == " ")
                     {

@@ -12,7 +12,7 @@ namespace WindowsApplication3
     {
         SqlConnection con; SqlDataReader reader;
 
-        string idv;
+        string count;
 
         string connect = System.Configuration.ConfigurationManager.ConnectionStrings["salesdb"].ConnectionString;
         public Form1()
@@ -61,9 +61,9 @@ namespace WindowsApplication3
                     reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
-                        idv = reader["Name"].ToString();
+                        count = reader["Name"].ToString();
                     }
-                    if (idv != "0")
+                    if (count != "0")
                     {
                         id2.Text = " ";
                         textBox3.Enabled = true;
@@ -89,10 +89,10 @@ namespace WindowsApplication3
                 reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
-                    idv = reader["Name"].ToString();
+                    count = reader["Name"].ToString();
                 }
                 con.Close(); // before get_sh, which opens con anew
-                if (idv != "0")
+                if (count != "0")
                 {
                     if (id2.Text == " ")
                     {
