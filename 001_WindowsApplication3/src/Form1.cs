@@ -201,15 +201,15 @@ namespace WindowsApplication3
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string sr = "";
+            string showroom = "";
             
             IniFile inifile = new IniFile(@"C:\Program Files\importRallato\config.ini");
             textBox1.Text = inifile.IniReadValue("Info", "Name");
             textBox2.Text = inifile.IniReadValue("Info", "UserName");
             textBox3.Text = inifile.IniReadProtectedValue("Info", "Password");
             get_sh();
-            sr = inifile.IniReadValue("Info", "Showroom");
-            if (sr != "")comboBox1.SelectedValue = sr;
+            showroom = inifile.IniReadValue("Info", "Showroom");
+            if (showroom != "")comboBox1.SelectedValue = showroom;
             label2.Text = inifile.IniReadValue("Info", "LOC1");
             getexcel();
             send_obrenor();
@@ -336,11 +336,11 @@ namespace WindowsApplication3
             {
                 
                 IniFile inifile = new IniFile(@"C:\Program Files\importRallato\config.ini");
-                string uy = Convert.ToString(comboBox1.SelectedValue);
+                string showroom = Convert.ToString(comboBox1.SelectedValue);
                 inifile.IniWriteValue("Info", "Name", textBox1.Text);
                 inifile.IniWriteValue("Info", "UserName", textBox2.Text);
                 inifile.IniWriteProtectedValue("Info", "Password", textBox3.Text);
-                inifile.IniWriteValue("Info", "Showroom", uy);
+                inifile.IniWriteValue("Info", "Showroom", showroom);
                 inifile.IniWriteValue("Info", "LOC1", label2.Text);
             }
         }

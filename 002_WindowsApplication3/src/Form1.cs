@@ -141,15 +141,15 @@ namespace WindowsApplication3
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string sh="";
+            string showroom="";
             IniFile MyIni = new IniFile(@"C:\Program Files\importRallato\config.ini");
             textBox1.Text = MyIni.IniReadValue("Info", "Name");
             textBox2.Text = MyIni.IniReadValue("Info", "UserName");
             textBox3.Text = MyIni.IniReadProtectedValue("Info", "Password");
             get_sh();
-            sh = MyIni.IniReadValue("Info", "Showroom");
-            if (sh != "")
-                comboBox1.SelectedValue = sh;
+            showroom = MyIni.IniReadValue("Info", "Showroom");
+            if (showroom != "")
+                comboBox1.SelectedValue = showroom;
             label2.Text = MyIni.IniReadValue("Info", "LOC1");
 
         }
@@ -259,11 +259,11 @@ namespace WindowsApplication3
             else
             {
                 IniFile MyIni = new IniFile(@"C:\Program Files\importRallato\config.ini");
-                string sh = Convert.ToString(comboBox1.SelectedValue);
+                string showroom = Convert.ToString(comboBox1.SelectedValue);
                 MyIni.IniWriteValue("Info", "Name", textBox1.Text);
                 MyIni.IniWriteValue("Info", "UserName", textBox2.Text);
                 MyIni.IniWriteProtectedValue("Info", "Password", textBox3.Text);
-                MyIni.IniWriteValue("Info", "Showroom", sh);
+                MyIni.IniWriteValue("Info", "Showroom", showroom);
                 MyIni.IniWriteValue("Info", "LOC1", label2.Text);
             }
         }
