@@ -409,7 +409,7 @@ namespace WindowsApplication3
             xlWorkSheet=(Excel.Worksheet)xlWorkBook.Worksheets[1];
             range = xlWorkSheet.UsedRange;
             
-            string[] headyear = { Convert.ToString((range.Cells[1,1] as Excel.Range).Value2), 
+            string[] header = { Convert.ToString((range.Cells[1,1] as Excel.Range).Value2), 
 						
 						Convert.ToString((range.Cells[1,2] as Excel.Range).Value2),  
 						datetime.ToShortDateString(),datetime.ToShortDateString(),
@@ -420,14 +420,12 @@ namespace WindowsApplication3
                         datetime.AddDays(5).ToShortDateString(),datetime.AddDays(5).ToShortDateString(),
                         datetime.AddDays(6).ToShortDateString(),datetime.AddDays(6).ToShortDateString()
 		};
-             string[][] awali = new string[][] { headyear }; 
-            foreach (string[] values in awali ) 
-            dataGridView2.Rows.Add(values ); 
+            dataGridView2.Rows.Add(header);
             for (rw = 4; rw <= range.Rows.Count; rw++)
             {
                 if (Convert.ToString((range.Cells[rw, 1] as Excel.Range).Value2) != "")
                 {
-                    string[] y = { Convert.ToString((range.Cells[rw,1] as Excel.Range).Value2), 						
+                    string[] values = { Convert.ToString((range.Cells[rw,1] as Excel.Range).Value2), 						
 						Convert.ToString((range.Cells[rw,2] as Excel.Range).Value2),  
 						xlApp.WorksheetFunction.Text((range.Cells[rw,3] as Excel.Range).Value2,"HH:MM AM/PM"),
                         xlApp.WorksheetFunction.Text((range.Cells[rw,4] as Excel.Range).Value2,"HH:MM AM/PM"),
@@ -444,9 +442,7 @@ namespace WindowsApplication3
                         xlApp.WorksheetFunction.Text((range.Cells[rw,15] as Excel.Range).Value2,"HH:MM AM/PM"),
                         xlApp.WorksheetFunction.Text((range.Cells[rw,16] as Excel.Range).Value2,"HH:MM AM/PM")
 		            };
-                    string[][] mn = new string[][] { y };
-                    foreach (string[] values in mn)
-                        dataGridView2.Rows.Add(values);
+                    dataGridView2.Rows.Add(values);
                 }
             }
             xlWorkBook.Close(true, null, null);

@@ -331,9 +331,7 @@ namespace WindowsApplication3
             values[15] = app.WorksheetFunction.Text((range.Cells[1, 16] as Microsoft.Office.Interop.Excel.Range).Value2, "mm/dd/yyyy");
             
 
-            object[] io = new object[] { values };
-            foreach ( string[] ia in io)
-                dataGridView2.Rows.Add(ia);
+            dataGridView2.Rows.Add(values);
 
             for (row= 4; row <= range.Rows.Count; row++)
             {
@@ -357,9 +355,7 @@ namespace WindowsApplication3
                     values[14] = app.WorksheetFunction.Text((range.Cells[row, 15] as Microsoft.Office.Interop.Excel.Range).Value2, "HH:MM AM/PM");
                     values[15] = app.WorksheetFunction.Text((range.Cells[row, 16] as Microsoft.Office.Interop.Excel.Range).Value2, "HH:MM AM/PM");
 
-                    io = new object[] { values };
-                    foreach (string[] ia in io)
-                        dataGridView2.Rows.Add(ia);
+                    dataGridView2.Rows.Add(values);
                 }            
             }
             excelSheet.Close(true, null, null);
