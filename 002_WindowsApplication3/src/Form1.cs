@@ -303,11 +303,11 @@ namespace WindowsApplication3
         void getexcel()
         {
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            Microsoft.Office.Interop.Excel.Workbook excelSheet; Microsoft.Office.Interop.Excel.Worksheet sheet; Microsoft.Office.Interop.Excel.Range range;
+            Microsoft.Office.Interop.Excel.Workbook workbook; Microsoft.Office.Interop.Excel.Worksheet sheet; Microsoft.Office.Interop.Excel.Range range;
             int row = 0;
             int colAsciiValue = 0;
-            excelSheet = app.Workbooks.Open(label2.Text, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);            
-            sheet = (Microsoft.Office.Interop.Excel.Worksheet)excelSheet.Worksheets.get_Item(1);
+            workbook = app.Workbooks.Open(label2.Text, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);            
+            sheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets.get_Item(1);
             range = sheet.UsedRange;
 
 
@@ -358,10 +358,10 @@ namespace WindowsApplication3
                     dataGridView2.Rows.Add(values);
                 }            
             }
-            excelSheet.Close(true, null, null);
+            workbook.Close(true, null, null);
             app.Quit();
             releaseObject(sheet);
-            releaseObject(excelSheet);
+            releaseObject(workbook);
             releaseObject(app);
  
         }
