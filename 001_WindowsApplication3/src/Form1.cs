@@ -163,7 +163,6 @@ namespace WindowsApplication3
         private void get_sh()
         {
             DataSet ds = new DataSet();
-            DataTable table = new DataTable();
             if (comboBox1.Items.Count > 1)
             {
                 comboBox1.DataSource = null; // a bound list's items can't be cleared
@@ -293,7 +292,7 @@ namespace WindowsApplication3
                 finally
                 {
                     if (sr != null)
-                        ((IDisposable)sr).Dispose();
+                        sr.Dispose();
                 }
             }
             catch (Exception ex)
@@ -320,7 +319,7 @@ namespace WindowsApplication3
             cnn.Open();
             try
             {
-                int rowAffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             finally
             {
@@ -389,11 +388,8 @@ namespace WindowsApplication3
             
             Excel.Range range;
             int rw = 0;
-            int cl = 0;
-            string UserName;
-            DateTime datetime = DateTime.Now.Date; ; 
+            DateTime datetime = DateTime.Now.Date;
 
-            if (datetime.DayOfWeek.ToString() == "Monday") datetime= datetime;
             if (datetime.DayOfWeek.ToString() == "Tuesday") datetime= datetime.AddDays(-1);
             if (datetime.DayOfWeek.ToString() == "Wednesday") datetime = datetime.AddDays(-2);
             if (datetime.DayOfWeek.ToString() == "Thursday") datetime = datetime.AddDays(-3);

@@ -42,7 +42,7 @@ namespace WindowsApplication3
                     }
                     else { textBox2.Enabled = false; }
                 }
-                catch (Exception ex) { MessageBox.Show("contact TRAXsales SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                catch (Exception) { MessageBox.Show("contact TRAXsales SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 finally { con.Close(); }
             }
         }
@@ -71,7 +71,7 @@ namespace WindowsApplication3
                     else { id2.Text = "User ID does not exist"; }
 
                 }
-                catch (Exception ex) { MessageBox.Show("SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                catch (Exception) { MessageBox.Show("SQL ERROR.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 finally { con.Close(); }
             }
         }
@@ -105,15 +105,13 @@ namespace WindowsApplication3
                 else { id3.Text = "Password do not exist "; }
 
             }
-            catch (Exception ex) { MessageBox.Show("SQL Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+            catch (Exception) { MessageBox.Show("SQL Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
             finally { con.Close(); }
         }
 
         void get_sh()
         {
             DataSet DS = new DataSet();
-            
-            DataTable dt = new DataTable();
             if (comboBox1.Items.Count > 1)
             {
                 comboBox1.DataSource = null; // a bound list's items can't be cleared
@@ -129,7 +127,7 @@ namespace WindowsApplication3
                 con.Open();
                 da.Fill(DS, "Customers");
             }
-            catch (Exception ex) { MessageBox.Show("Please Fill The Boxes.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+            catch (Exception) { MessageBox.Show("Please Fill The Boxes.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
             finally
             {
                 con.Close();
@@ -244,7 +242,7 @@ namespace WindowsApplication3
             conn.Open();
             try
             {
-                int cnt = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             finally
             {
@@ -305,7 +303,6 @@ namespace WindowsApplication3
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.ApplicationClass();
             Microsoft.Office.Interop.Excel.Workbook workbook; Microsoft.Office.Interop.Excel.Worksheet sheet; Microsoft.Office.Interop.Excel.Range range;
             int row = 0;
-            int colAsciiValue = 0;
             workbook = app.Workbooks.Open(label2.Text, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);            
             sheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets.get_Item(1);
             range = sheet.UsedRange;
