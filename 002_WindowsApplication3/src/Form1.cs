@@ -210,7 +210,7 @@ namespace WindowsApplication3
                             double sales = Convert.ToDouble(data[3]);
                             start = Convert.ToInt16(data[4]);
                             double invoice = sales / start;
-                            string guid = data[1].Replace("\"", "");
+                            string emp_id = data[1].Replace("\"", "");
 
                             for (int i = 1; i <= start; i++)
                             {
