@@ -1,4 +1,4 @@
-// The jobs of part 001.
+// What part 001 does alone: Import S reads the workbook into the grid, button7 sends it, and a start with saved settings does both.
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// The jobs of part 002.
+// What part 002 does alone: Save Configuration reads the workbook into the grid, Import S sends it and exits.
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;

@@ -1,4 +1,4 @@
-// The jobs that both parts do alike.
+// What both parts do alike: the start, sign-in, Browse, Save Configuration, Cancel and the settings file.
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
